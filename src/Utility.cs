@@ -59,7 +59,7 @@ namespace EchoesValor2
             // prefix.
             if (!string.IsNullOrEmpty(aName) && aName != NARRATOR && aName != NO_VOICE)
             {
-                Member aMember = aMembers.GetCodename(aName);
+                MemberItem aMember = aMembers.GetCodename(aName);
                 // A name with no matching member is shown in red.
                 Color aColor = (aMember == null)
                                 ? Color.Red
@@ -84,6 +84,16 @@ namespace EchoesValor2
             // Speaks synchronously, so the caller waits until the line has been read aloud before
             // it continues.
             Narrator.SpeakSync(aVoice.NameValue, aMessage);
+        }
+
+        // Appends aText in aColor; text added after it gets the box's own colour again.
+        public static void AppendText(this RichTextBox aTb, string aText, Color aColor)
+        {
+            aTb.SelectionStart = aTb.TextLength;
+            aTb.SelectionLength = 0;
+            aTb.SelectionColor = aColor;
+            aTb.AppendText(aText);
+            aTb.SelectionColor = aTb.ForeColor;
         }
 
         /// <summary>
