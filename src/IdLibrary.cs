@@ -55,11 +55,15 @@ namespace EchoesValor2 {
                 return true;
             }
 
-            // Error counts as on whatever the configuration says, while Fatal, Off and any other
-            // level fall through and report false.
-            if (aLevel == NLog.LogLevel.Error) {
+            if ((aLevel == NLog.LogLevel.Error) && (logger.IsErrorEnabled)) {
                 return true;
             }
+
+            if ((aLevel == NLog.LogLevel.Fatal) && (logger.IsFatalEnabled)) {
+                return true;
+            }
+
+            // Off and any other level fall through and report false.
             return false;
         }
     }

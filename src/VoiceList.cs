@@ -146,13 +146,9 @@ namespace EchoesValor2
             return mTheList.Count;
         }
 
-        /// <summary>
-        /// Only the upper bound is checked: idx at or past Count returns null, and idx must not be
-        /// negative.
-        /// </summary>
         public VoiceItem GetItem(int idx)
         {
-            if (idx >= mTheList.Count)
+            if (idx < 0 || idx >= mTheList.Count)
             {
                 return null;
             }

@@ -78,6 +78,7 @@ namespace EchoesValor2.Tests
             Assert.Equal("Zira", aRead.GetDescription("a woman").NameValue);
             Assert.Equal("Zira", aRead.GetItem(1).NameValue);
             Assert.Null(aRead.GetItem(2));
+            Assert.Null(aRead.GetItem(-1));
 
             Assert.True(VoiceItem.Tester());
             VoiceItem aItem = new VoiceItem();
@@ -131,6 +132,27 @@ namespace EchoesValor2.Tests
             Assert.Equal("", SampleVoices().LogitToString(LogLevel.Debug, "", "h"));
             Assert.Equal("", SampleRoster()[0].LogitToString(LogLevel.Debug, "", "h"));
             Assert.Equal("", SampleVoices()[0].LogitLToString(LogLevel.Debug, "", "h"));
+        }
+
+        [Fact]
+        public void FatalDumpsAreLoggedWhileErrorIsOff()
+        {
+            LoggingConfiguration aOld = LogManager.Configuration;
+            MemoryTarget aMemory = new MemoryTarget("memory") { Layout = "${message}" };
+            LoggingConfiguration aConfig = new LoggingConfiguration();
+            aConfig.AddRule(LogLevel.Fatal, LogLevel.Fatal, aMemory);
+            LogManager.Configuration = aConfig;
+            try
+            {
+                Assert.True(IdLibrary.WithinLoggerLevel(LogLevel.Fatal));
+                Assert.False(IdLibrary.WithinLoggerLevel(LogLevel.Error));
+                SampleVoices().Logit(LogLevel.Fatal, "", "dump");
+                Assert.Contains("mName='Zira', mDescription='a woman'", aMemory.Logs.Single());
+            }
+            finally
+            {
+                LogManager.Configuration = aOld;
+            }
         }
 
         [Fact]
