@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Drawing;
+using System.Speech.Synthesis;
 using System.Windows.Forms;
 using EchoesValor2;
 using Xunit;
@@ -44,7 +45,7 @@ namespace EchoesValor2.Tests
                 Assert.Equal(Narrator.GetAvailableVoices().Select(aVoice => aVoice.VoiceInfo.Name),
                     Utility.Voices.TheListValue.Select(aVoice => aVoice.NameValue));
                 VoiceItem aZira = Utility.Voices.GetName(ZIRA);
-                Assert.Equal(System.Speech.Synthesis.VoiceGender.Female, aZira.Gender);
+                Assert.Equal(VoiceGender.Female, aZira.Gender);
                 Assert.StartsWith(ZIRA, aZira.DescriptionValue);
 
                 Assert.Equal(new[] { "Ana", "Ox", "Jakob", "Elias", "Narrator" },
@@ -65,12 +66,12 @@ namespace EchoesValor2.Tests
         public void LoadMemberVoiceTakesPreferencesThenGender(string aPref1, string aPref2, string aGender, string aExpected)
         {
             VoiceList aVoices = new VoiceList();
-            aVoices.AddItem(new VoiceItem(DAVID, "d", System.Speech.Synthesis.VoiceGender.Male));
-            aVoices.AddItem(new VoiceItem(ZIRA, "z", System.Speech.Synthesis.VoiceGender.Female));
+            aVoices.AddItem(new VoiceItem(DAVID, "d", VoiceGender.Male));
+            aVoices.AddItem(new VoiceItem(ZIRA, "z", VoiceGender.Female));
             MemberItem aMember = new MemberItem { VoiceValue = "old" };
 
             aMember.LoadMemberVoice(aVoices, aPref1, aPref2,
-                (System.Speech.Synthesis.VoiceGender)Enum.Parse(typeof(System.Speech.Synthesis.VoiceGender), aGender));
+                (VoiceGender)Enum.Parse(typeof(VoiceGender), aGender));
 
             Assert.Equal(aExpected, aMember.VoiceValue);
         }
