@@ -69,7 +69,6 @@ namespace EchoesValor2
             // 
             // Form1
             // 
-            this.AcceptButton = this.sayBtn;
             this.ClientSize = new System.Drawing.Size(800, 444);
             this.Controls.Add(this.storyRtb);
             this.Controls.Add(this.speakerCb);
