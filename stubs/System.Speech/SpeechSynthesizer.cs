@@ -71,7 +71,7 @@ namespace System.Speech.Synthesis
 
         public void Speak(string aText)
         {
-            Console.WriteLine((mVoice == null ? "" : mVoice.Name) + ": " + aText);
+            Console.WriteLine(mVoice.Name + ": " + aText);
         }
 
         // The real engine queues the text and returns at once; this one writes it at once.
