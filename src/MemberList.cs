@@ -301,11 +301,12 @@ namespace EchoesValor2
         {
             try
             {
-                // StreamWriter replaces any existing file. Failures are logged at Info and
-                // reported by returning false.
-                StreamWriter writer = new StreamWriter(fileName);
-                writer.Write(ToXML());
-                writer.Close();
+                // StreamWriter replaces any existing file, and using closes it even when the write
+                // throws. Failures are logged at Info and reported by returning false.
+                using (StreamWriter writer = new StreamWriter(fileName))
+                {
+                    writer.Write(ToXML());
+                }
             }
             catch (Exception e)
             {

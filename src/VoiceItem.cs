@@ -172,9 +172,10 @@ namespace EchoesValor2
         {
             try
             {
-                StreamWriter writer = new StreamWriter(fileName);
-                writer.Write(ToXML());
-                writer.Close();
+                using (StreamWriter writer = new StreamWriter(fileName))
+                {
+                    writer.Write(ToXML());
+                }
             }
             catch (Exception e)
             {

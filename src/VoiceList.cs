@@ -405,11 +405,12 @@ namespace EchoesValor2
             //create a streamWriter
             try
             {
-                StreamWriter streamWriter = new StreamWriter(fileName);
-                //dump the xml to the stream
-                streamWriter.Write(ToXML());
-                //close the stream
-                streamWriter.Close();
+                //the using block closes the stream, even when the write throws
+                using (StreamWriter streamWriter = new StreamWriter(fileName))
+                {
+                    //dump the xml to the stream
+                    streamWriter.Write(ToXML());
+                }
             }
             catch (Exception e)
             {

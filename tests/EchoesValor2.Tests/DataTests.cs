@@ -40,6 +40,10 @@ namespace EchoesValor2.Tests
         public void RosterFileKeepsEveryFieldAndFindsMembers()
         {
             string aFile = Path.GetTempFileName();
+            // A name cut inside a surrogate pair fails the write, and the file must be closed again.
+            MemberList aCut = SampleRoster();
+            aCut[1].NameValue = "Ox \uD83D";
+            Assert.False(aCut.WriteFile(aFile));
             Assert.True(SampleRoster().WriteFile(aFile));
             MemberList aRead = new MemberList();
             Assert.True(aRead.ReadFile(aFile));
@@ -66,6 +70,12 @@ namespace EchoesValor2.Tests
         public void VoiceFilesKeepEveryFieldAndFindVoices()
         {
             string aFile = Path.GetTempFileName();
+            // A name cut inside a surrogate pair fails each write, and the file must be closed again.
+            VoiceItem aCut = new VoiceItem("Zira \uD83D", "a woman", VoiceGender.Female);
+            Assert.False(aCut.WriteFile(aFile));
+            VoiceList aCutList = SampleVoices();
+            aCutList.AddItem(aCut);
+            Assert.False(aCutList.WriteFile(aFile));
             Assert.True(SampleVoices().WriteFile(aFile));
             VoiceList aRead = new VoiceList();
             Assert.True(aRead.ReadFile(aFile));
