@@ -1,5 +1,3 @@
-using LoggerLevel = NLog.LogLevel;
-
 namespace EchoesValor2 {
     [System.Serializable]
     public class IdLibrary {
@@ -37,7 +35,7 @@ namespace EchoesValor2 {
         /// Checks only this class's logger, so rules set for other loggers do not affect the
         /// answer.
         /// </summary>
-        public static bool WithinLoggerLevel(LoggerLevel aLevel) {
+        public static bool WithinLoggerLevel(NLog.LogLevel aLevel) {
 
             if ((aLevel == NLog.LogLevel.Trace) && (logger.IsTraceEnabled)) {
                 return true;
