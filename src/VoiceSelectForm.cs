@@ -53,7 +53,7 @@ namespace EchoesValor2
                 // The narrator always uses its own row. Other members pick a row by list position:
                 // positions 0-2 get rows 1-3, and position 3 or later all share row 4. For
                 // example, [A, Narrator, B] puts B in row 3 and leaves row 2 hidden.
-                if (aMember.CodenameValue == "Narrator")
+                if (aMember.CodenameValue == Utility.NARRATOR)
                 {
                     aLabelRef = narratorLbl;
                     aCbRef = narratorCb;
@@ -141,7 +141,7 @@ namespace EchoesValor2
             }
 
             // This is the last item.
-            aCb.Items.Add("No Voice");
+            aCb.Items.Add(Utility.NO_VOICE);
 
             // If no voice was set or found, select this as the active index
             if (theVoice == null)
@@ -164,7 +164,7 @@ namespace EchoesValor2
                 ComboBox aCbRef;
                 // Select data for this line in the dialog
                 MemberItem aMember = Members.GetItem(i);
-                if (aMember.CodenameValue == "Narrator")
+                if (aMember.CodenameValue == Utility.NARRATOR)
                 {
                     aCbRef = narratorCb;
                 }
