@@ -279,30 +279,18 @@ namespace EchoesValor2
         public static VoiceItem BuildSample(String aUpperValue, int aValue)
         {
             logger.Info("BuildSample: aUpperValue='" + aUpperValue + "'");
-            String temp;
-
-            VoiceGender tempGender = VoiceGender.Male;
-
-            Guid guid = Guid.NewGuid();
-
             VoiceItem fi;
             if (aValue == 1)
             {
-                String mName = "aaa";
-                temp = "aaa";
-                fi = new VoiceItem(mName, temp, tempGender);
+                fi = new VoiceItem("aaa", "aaa", VoiceGender.Male);
             }
             else if (aValue == 2)
             {
-                String mName = "bbb";
-                temp = "bbb";
-                fi = new VoiceItem(mName, temp, tempGender);
+                fi = new VoiceItem("bbb", "bbb", VoiceGender.Male);
             }
             else if (aValue == 3)
             {
-                String mName = "ccc";
-                temp = "ccc";
-                fi = new VoiceItem(mName, temp, tempGender);
+                fi = new VoiceItem("ccc", "ccc", VoiceGender.Male);
             }
             else
             {

@@ -292,7 +292,7 @@ namespace EchoesValor2
             if (!WithinLoggerLevel(aLevel))
             {
                 return "";
-            };
+            }
 
             StringBuilder s = new StringBuilder();
 
@@ -321,7 +321,7 @@ namespace EchoesValor2
             if (!WithinLoggerLevel(aLevel))
             {
                 return "";
-            };
+            }
 
             StringBuilder s = new StringBuilder();
 
